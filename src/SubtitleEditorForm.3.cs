@@ -150,7 +150,8 @@ namespace DalviDor
             }
         }
         private void autosave_timer_Tick(object sender, EventArgs e) {
-            Save(false);
+            // The bound minutes start the timer at once; nothing is saved before a file is open.
+            if (saveSubtitleFileToolStripMenuItem.Enabled) Save(false);
         }
 
         private void suToolStripMenuItem_Click(object sender, EventArgs e) {

@@ -635,14 +635,14 @@ namespace DalviDor
 		public int ExamineSubtitleTempDir(string directory)
 		{
 			System.IO.DirectoryInfo _dir = new System.IO.DirectoryInfo(directory);
-			// The number after the first 12 characters of each extension is parsed. Values that do
+			// The number after ".pelnono_sub_cr_" in each extension is parsed. Values that do
 			// not parse are skipped. The result is -1 when nothing parses.
 			System.IO.FileInfo[] _files = _dir.GetFiles("*.pelnono_sub_cr_*");
 			string _name = "";
 			int _return = -1;
 			for (int i = 0; i < _files.Length; i++)
 			{
-				_name = _files[i].Extension.Substring(12);
+				_name = _files[i].Extension.Substring(16);
 				try
 				{
 					int _number = Convert.ToInt32(_name);

@@ -370,12 +370,10 @@ namespace DalviDor
 			//    PELNONO_Subtitle_Creator_%username%.config from the program directory
 			//    or from the local application data directory
 			//##########################################
-			if(System.IO.File.Exists(System.IO.Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]) + @"\BTJ_Subtitle_Creator_" + Environment.UserName + @".config")	||
-				 System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)+@"\"+my_settings.USER_DIR_DEF_PROGRAM+@"\BTJ_Subtitle_Creator_" + Environment.UserName + @".config")
+			if(System.IO.File.Exists(System.IO.Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]) + @"\PELNONO_Subtitle_Creator_" + Environment.UserName + @".config")	||
+				 System.IO.File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)+@"\"+my_settings.USER_DIR_DEF_PROGRAM+@"\PELNONO_Subtitle_Creator_" + Environment.UserName + @".config")
 				 ) {
-				// The existence test looks for a PELNONO_ prefixed file, but the file actually
-				// loaded has the PELNONO_ prefix. Both names are built the same way from the user
-				// name.
+				// The existence test and the load use the same name, built from the user name.
 				my_settings.Load(@"PELNONO_Subtitle_Creator_" + Environment.UserName + @".config",MySettings.FILE_LOCATION.USER_DIRECTORY,System.IO.Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]),true);
 			}
 			// The language file is loaded every time, whether or not a user configuration was
