@@ -8,9 +8,8 @@ namespace DalviDor
 {
 	public partial class SubtitleEditorForm : Form, IMessageFilter
 	{
-		// The directory of the program's executable; the example and quick help files are looked
-		// for there.
-		private static string __CurrentDirectory = Path.GetDirectoryName(typeof(SubtitleEditorForm).Assembly.Location);
+		// The directory the program runs in; the example and quick help files are looked for there.
+		private static string __CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
 
 		public void LoadSubtitleFile()
 		{

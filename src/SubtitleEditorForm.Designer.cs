@@ -1128,7 +1128,7 @@ namespace DalviDor
 			this.label1.AutoSize = true;
 			this.label1.Location = new System.Drawing.Point(3, 3);
 			this.label1.Name = "label1";
-			this.label1.Text = "Short";
+			this.label1.Text = "Long";
 			// 
 			// trackBar2
 			// 
@@ -1145,7 +1145,7 @@ namespace DalviDor
 			this.label2.AutoSize = true;
 			this.label2.Location = new System.Drawing.Point(245, 3);
 			this.label2.Name = "label2";
-			this.label2.Text = "Long";
+			this.label2.Text = "Short";
 			// 
 			// SubtitleEditBox
 			// 
