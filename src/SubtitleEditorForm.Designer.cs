@@ -600,12 +600,12 @@ namespace DalviDor
 			// 
 			// subtitle_snap_time
 			// 
+			this.subtitle_snap_time.TextChanged += new System.EventHandler(this.subtitle_snap_time_TextChanged);
 			this.subtitle_snap_time.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::DalviDor.Properties.Settings.Default, "_subtitle_snap_time", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.subtitle_snap_time.Location = new System.Drawing.Point(3, 163);
 			this.subtitle_snap_time.Name = "subtitle_snap_time";
 			this.subtitle_snap_time.Size = new System.Drawing.Size(60, 20);
 			this.subtitle_snap_time.Text = global::DalviDor.Properties.Settings.Default._subtitle_snap_time;
-			this.subtitle_snap_time.TextChanged += new System.EventHandler(this.subtitle_snap_time_TextChanged);
 			// 
 			// label17
 			// 
@@ -617,12 +617,12 @@ namespace DalviDor
 			// 
 			// subtitle_repeating_overlapping
 			// 
+			this.subtitle_repeating_overlapping.TextChanged += new System.EventHandler(this.subtitle_snap_time_TextChanged);
 			this.subtitle_repeating_overlapping.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::DalviDor.Properties.Settings.Default, "_subtitle_repeating_overlapping", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.subtitle_repeating_overlapping.Location = new System.Drawing.Point(3, 205);
 			this.subtitle_repeating_overlapping.Name = "subtitle_repeating_overlapping";
 			this.subtitle_repeating_overlapping.Size = new System.Drawing.Size(60, 20);
 			this.subtitle_repeating_overlapping.Text = global::DalviDor.Properties.Settings.Default._subtitle_repeating_overlapping;
-			this.subtitle_repeating_overlapping.TextChanged += new System.EventHandler(this.subtitle_snap_time_TextChanged);
 			// 
 			// label19
 			// 
@@ -634,12 +634,12 @@ namespace DalviDor
 			// 
 			// chars_per_second
 			// 
+			this.chars_per_second.TextChanged += new System.EventHandler(this.subtitle_snap_time_TextChanged);
 			this.chars_per_second.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::DalviDor.Properties.Settings.Default, "_optimal_chars_per_second", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.chars_per_second.Location = new System.Drawing.Point(3, 247);
 			this.chars_per_second.Name = "chars_per_second";
 			this.chars_per_second.Size = new System.Drawing.Size(60, 20);
 			this.chars_per_second.Text = global::DalviDor.Properties.Settings.Default._optimal_chars_per_second;
-			this.chars_per_second.TextChanged += new System.EventHandler(this.subtitle_snap_time_TextChanged);
 			// 
 			// button3
 			// 
@@ -661,12 +661,12 @@ namespace DalviDor
 			// 
 			// textBox1
 			// 
+			this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
 			this.textBox1.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::DalviDor.Properties.Settings.Default, "_autosave", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.textBox1.Location = new System.Drawing.Point(3, 319);
 			this.textBox1.Name = "textBox1";
 			this.textBox1.Size = new System.Drawing.Size(60, 20);
 			this.textBox1.Text = global::DalviDor.Properties.Settings.Default._autosave;
-			this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
 			// 
 			// tabPage3
 			// 
@@ -920,10 +920,10 @@ namespace DalviDor
 			// 
 			// quicksearc
 			// 
+			this.quicksearc.TextChanged += new System.EventHandler(this.quicksearch_TextChanged);
 			this.quicksearc.Location = new System.Drawing.Point(3, 19);
 			this.quicksearc.Name = "quicksearc";
 			this.quicksearc.Size = new System.Drawing.Size(80, 20);
-			this.quicksearc.TextChanged += new System.EventHandler(this.quicksearch_TextChanged);
 			// 
 			// button4
 			// 
