@@ -42,6 +42,7 @@ namespace DalviDor.Tests
 					Ui.Settings["__tabs_options"] = "Volby";
 					ui.Click("button2");
 					Assert.True(File.Exists(language));
+					ui.Form.Close();
 
 					Ui.ResetSettings();
 					ui.Form = new SubtitleEditorForm();

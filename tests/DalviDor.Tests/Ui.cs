@@ -22,7 +22,6 @@ namespace DalviDor.Tests
 		public string Dir;
 		readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
 		readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer();
-		public List<string> Dialogs = new List<string>();
 
 		public static string ProgramDir { get { return Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]); } }
 		public static string ConfigFile { get { return ProgramDir + "/PELNONO_Subtitle_Creator_" + Environment.UserName + ".config"; } }
@@ -43,6 +42,7 @@ namespace DalviDor.Tests
 		public static void Run(Action<Ui> body, bool fresh = true)
 		{
 			Exception error = null;
+			List<string> unexpected = new List<string>();
 			Thread t = new Thread(() => {
 				Ui ui = new Ui();
 				try {
@@ -65,6 +65,7 @@ namespace DalviDor.Tests
 						ui.Form.Dispose();
 					} catch { }
 					ui.answerer.Stop();
+					unexpected = ui.Unexpected;
 					File.Delete(ConfigFile);
 					try { Directory.Delete(ui.Dir, true); } catch { }
 				}
@@ -72,8 +73,9 @@ namespace DalviDor.Tests
 			t.SetApartmentState(ApartmentState.STA);
 			t.IsBackground = true;
 			t.Start();
-			if (!t.Join(TimeSpan.FromSeconds(120))) throw new TimeoutException("UI test did not finish");
-			if (error != null) throw new Exception(error.Message, error);
+			if (!t.Join(TimeSpan.FromSeconds(120))) throw new TimeoutException("UI test did not finish: " + string.Join("; ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " " + f.Text + " " + f.Visible)));
+			if (error != null) throw new Exception(error.Message + " " + string.Join("; ", unexpected), error);
+			Assert.Empty(unexpected);
 		}
 
 		// Queues an answer for the next dialog: the button whose text (without '&') is given.
@@ -103,15 +105,18 @@ namespace DalviDor.Tests
 			});
 		}
 
+		// A dialog that no answer fits is closed and noted, so that no test hangs on it.
 		void Answer(object sender, EventArgs e)
 		{
-			if (answers.Count == 0) return;
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
-				if (f == Form || !f.Visible) continue;
-				Dialogs.Add(f.Text);
-				if (answers.Peek()(f)) { answers.Dequeue(); return; }
+				if (f == Form || !f.Visible || f.InvokeRequired) continue;
+				if (answers.Count > 0 && answers.Peek()(f)) { answers.Dequeue(); return; }
+				if (++unanswered > 40) { Unexpected.Add(f.Text + ": " + string.Join("|", Controls(f).Select(c => c.Text))); f.Close(); unanswered = 0; }
+				return;
 			}
 		}
+		int unanswered;
+		public List<string> Unexpected = new List<string>();
 
 		public static IEnumerable<Control> Controls(Control c)
 		{
@@ -145,12 +150,29 @@ namespace DalviDor.Tests
 		}
 
 		// Raises a control's or menu item's Click, so the handler the designer wired runs.
-		public void Click(string control)
+		public void Click(string control) { Raise(control, "OnClick", EventArgs.Empty); }
+
+		// Raises an event of a control through its protected On... method.
+		public void Raise(string control, string method, EventArgs args)
 		{
 			object c = Get(control);
-			Type type = c is ToolStripItem ? typeof(ToolStripItem) : typeof(Control);
-			try { type.GetMethod("OnClick", All).Invoke(c, new object[] { EventArgs.Empty }); }
+			try { c.GetType().GetMethods(All).First(m => m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(args)).Invoke(c, new object[] { args }); }
 			catch (TargetInvocationException e) { throw e.InnerException; }
+		}
+
+		public static MouseEventArgs Mouse(MouseButtons button, int x, int y, int clicks = 1) { return new MouseEventArgs(button, clicks, x, y, 0); }
+
+		// Pixels of the subtitle colour (yellow) drawn on the subtitle panel's buffer.
+		public int Yellow()
+		{
+			System.Drawing.Bitmap b = Get<System.Drawing.Bitmap>("offScreenBmp_subtitle");
+			int n = 0;
+			for (int x = 0; x < b.Width; x++)
+				for (int y = 0; y < b.Height; y++) {
+					System.Drawing.Color c = b.GetPixel(x, y);
+					if (c.R > 200 && c.G > 200 && c.B < 80) n++;
+				}
+			return n;
 		}
 
 		public string Log { get { return Get<RichTextBox>("LogBox").Text; } }
