@@ -66,6 +66,9 @@ namespace DalviDor.Tests
 				Assert.Equal("", box.Text);
 				Assert.True(box.ReadOnly);
 				Assert.Equal(0, ui.Yellow());
+				// Leaving a subtitle while paused keeps its text where it belongs.
+				ui.Seek(4.4);
+				Assert.Equal(new[] { "", "Hello", "Second\nline", "Third" }, ui.Texts);
 
 				ui.Get<CheckBox>("show_next_sub_instead").Checked = true;
 				ui.Click("button3");
