@@ -39,14 +39,14 @@ namespace DalviDor.Tests
 				Settings[p.Name] = System.ComponentModel.TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString((string)p.DefaultValue);
 		}
 
-		public static void Run(Action<Ui> body, bool fresh = true)
+		public static void Run(Action<Ui> body)
 		{
 			Exception error = null;
 			List<string> unexpected = new List<string>();
 			Thread t = new Thread(() => {
 				Ui ui = new Ui();
 				try {
-					if (fresh) ResetSettings();
+					ResetSettings();
 					ui.Dir = Path.Combine(Path.GetTempPath(), "dalvidor_" + Guid.NewGuid().ToString("N"));
 					Directory.CreateDirectory(ui.Dir);
 					ui.answerer.Interval = 50;
@@ -89,8 +89,6 @@ namespace DalviDor.Tests
 				return true;
 			});
 		}
-
-		public void Expect(Func<Form, bool> answer) { answers.Enqueue(answer); }
 
 		// Answers a file dialog with a full path.
 		public void ExpectFile(string path)
@@ -176,17 +174,6 @@ namespace DalviDor.Tests
 		}
 
 		public string Log { get { return Get<RichTextBox>("LogBox").Text; } }
-
-		// Runs the UI until cond holds or the time runs out.
-		public void Until(Func<bool> cond, int ms = 5000)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(ms);
-			while (!cond()) {
-				Assert.True(DateTime.Now < end, "condition not reached in time");
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-		}
 
 		public const string Start = "<#?%#####_^$&@*&^$E@%^&!!*&^*&@%%@!*&!(*&$__________PELNONO_SUBTITLE_CREATOR>";
 		public const string End = "</#?%#####_^$&@*&^$E@%^&!!*&^*&@%%@!*&!(*&$__________PELNONO_SUBTITLE_CREATOR>";
