@@ -256,6 +256,7 @@ namespace DalviDor
 			// 
 			this.toolStripMenuItem3.Name = "toolStripMenuItem3";
 			this.toolStripMenuItem3.Text = global::DalviDor.Properties.Settings.Default.__menu_translate;
+			this.toolStripMenuItem3.Enabled = false;
 			this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
 			// 
 			// suToolStripMenuItem
@@ -427,6 +428,7 @@ namespace DalviDor
 			// splitContainer_main
 			// 
 			this.splitContainer_main.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.splitContainer_main.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
 			this.splitContainer_main.Location = new System.Drawing.Point(0, 49);
 			this.splitContainer_main.Name = "splitContainer_main";
 			this.splitContainer_main.Orientation = System.Windows.Forms.Orientation.Horizontal;
@@ -442,6 +444,7 @@ namespace DalviDor
 			// splitContainer_top
 			// 
 			this.splitContainer_top.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.splitContainer_top.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
 			this.splitContainer_top.Location = new System.Drawing.Point(0, 0);
 			this.splitContainer_top.Name = "splitContainer_top";
 			this.splitContainer_top.Size = new System.Drawing.Size(762, 270);
@@ -455,6 +458,7 @@ namespace DalviDor
 			// splitContainer_video
 			// 
 			this.splitContainer_video.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.splitContainer_video.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
 			this.splitContainer_video.Location = new System.Drawing.Point(0, 0);
 			this.splitContainer_video.Name = "splitContainer_video";
 			this.splitContainer_video.Orientation = System.Windows.Forms.Orientation.Horizontal;
@@ -471,6 +475,7 @@ namespace DalviDor
 			// splitContainer_down
 			// 
 			this.splitContainer_down.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.splitContainer_down.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
 			this.splitContainer_down.Location = new System.Drawing.Point(0, 0);
 			this.splitContainer_down.Name = "splitContainer_down";
 			this.splitContainer_down.Size = new System.Drawing.Size(762, 147);
@@ -1267,6 +1272,7 @@ namespace DalviDor
 			this.Controls.Add(this.statusStrip1);
 			this.MainMenuStrip = this.menuStrip1;
 			this.Name = "hl";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "DalviDor";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.hl_FormClosing);
 			this.Load += new System.EventHandler(this.hl_Load);

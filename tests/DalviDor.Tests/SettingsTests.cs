@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,21 +14,28 @@ namespace DalviDor.Tests
 			Ui.Run(ui => {
 				// The options can be changed once a video is open and they are shown.
 				ui.Load();
+				ui.Form.Location = new Point(60, 50);
 				ui.Form.Size = new Size(900, 640);
-				ui.Get<SplitContainer>("splitContainer_top").SplitterDistance = 500;
+				string[] splitters = { "splitContainer_main", "splitContainer_top", "splitContainer_video", "splitContainer_down" };
+				int[] distances = { 300, 500, 200, 600 };
+				for (int i = 0; i < 4; i++) ui.Get<SplitContainer>(splitters[i]).SplitterDistance = distances[i];
 				ui.Get<CheckBox>("auto_repeat_newly_checkbox").Checked = true;
 				ui.Get<TextBox>("textBox1").Text = "7";
-				ui.Expect("No");
-				ui.Form.Close();
-				Assert.True(File.Exists(Ui.ConfigFile));
 
-				Ui.ResetSettings(keepFile: true);
-				ui.Form = new SubtitleEditorForm();
-				ui.Form.Show();
-				ui.Load();
-				Assert.Equal(new Size(900, 640), ui.Form.Size);
-				// The window's own layout may rescale the restored distance by a pixel.
-				Assert.InRange(ui.Get<SplitContainer>("splitContainer_top").SplitterDistance, 499, 501);
+				// The second and the third start restore the same place and distances.
+				for (int start = 2; start <= 3; start++) {
+					ui.Expect("No");
+					ui.Form.Close();
+					Assert.True(File.Exists(Ui.ConfigFile));
+
+					Ui.ResetSettings(keepFile: true);
+					ui.Form = new SubtitleEditorForm();
+					ui.Form.Show();
+					ui.Load();
+					Assert.Equal(new Point(60, 50), ui.Form.Location);
+					Assert.Equal(new Size(900, 640), ui.Form.Size);
+					Assert.Equal(distances, splitters.Select(s => ui.Get<SplitContainer>(s).SplitterDistance));
+				}
 				Assert.True(ui.Get<CheckBox>("auto_repeat_newly_checkbox").Checked);
 				Assert.Equal("7", ui.Get<TextBox>("textBox1").Text);
 			});

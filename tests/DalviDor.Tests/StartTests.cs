@@ -17,6 +17,7 @@ namespace DalviDor.Tests
 				ToolStripMenuItem file = (ToolStripMenuItem)menu.Items[0];
 				Assert.Contains("&Open video file...", file.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 				Assert.False(ui.Get<ToolStripMenuItem>("saveSubtitleFileToolStripMenuItem").Enabled);
+				Assert.False(ui.Get<ToolStripMenuItem>("toolStripMenuItem3").Enabled);
 				Assert.False(ui.Get<SplitContainer>("splitContainer_main").Visible);
 				Assert.Contains("CTRL+SPACE", ui.Get<RichTextBox>("shortcuts_info").Text);
 			});
