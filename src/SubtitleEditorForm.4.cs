@@ -755,7 +755,8 @@ namespace DalviDor
 				ini.Write("INFO", "original_file_size", ioriginal_file_size.Text);
 				ini.Write("INFO", "original_file_MD5hash", ioriginal_file_MD5hash.Text);
 				ini.Write("INFO", "creation_time", icreation_time.Text);
-				ini.Write("INFO", "last_update_time", System.DateTime.Now.ToString("yyyy-MM-dd_HH_mm_ss"));
+				ilast_update_time.Text = System.DateTime.Now.ToString("yyyy-MM-dd_HH_mm_ss");
+				ini.Write("INFO", "last_update_time", ilast_update_time.Text);
 				ini.Write("INFO", "subtitle_version", isubtitle_version.Text);
 				ini.Write("INFO", "subtitle_language", isubtitle_language.Text);
 				ini.Write("INFO", "subtitle_source", isubtitle_source.Text);

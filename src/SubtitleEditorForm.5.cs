@@ -77,6 +77,7 @@ namespace DalviDor
 			UpdateSubtitleColor();
 			subtitle_prev_dictionary = 0;
 			UpdateSubtitleTextWindow(0, 0);
+			RenderSubtitle(subtitle_dictionary[0]);
 		}
 
 		public void SaveSubtitle(string filename, bool project)
@@ -104,16 +105,21 @@ namespace DalviDor
 			{
 				_list.Add(SUBST_FILE_SECTION_START);
 				_list.Add("original_file_name=" + ioriginal_file_name.Text);
-				_list.Add("editor_info=" + ieditor_info.Text);
-				_list.Add("authors=" + iauthors.Text);
-				_list.Add("original_file_size=" + ioriginal_file_size.Text);
-				_list.Add("original_file_MD5hash=" + ioriginal_file_MD5hash.Text);
-				_list.Add("creation_time=" + icreation_time.Text);
-				_list.Add("last_update_time=" + ilast_update_time.Text);
-				_list.Add("subtitle_version=" + isubtitle_version.Text);
-				_list.Add("subtitle_language=" + isubtitle_language.Text);
-				_list.Add("subtitle_source=" + isubtitle_source.Text);
-				_list.Add("www=" + iwww.Text);
+				// Unticked, the info section holds only the video's name, which the command-line
+				// start needs.
+				if (save_subtitle_info_checkBox.Checked)
+				{
+					_list.Add("editor_info=" + ieditor_info.Text);
+					_list.Add("authors=" + iauthors.Text);
+					_list.Add("original_file_size=" + ioriginal_file_size.Text);
+					_list.Add("original_file_MD5hash=" + ioriginal_file_MD5hash.Text);
+					_list.Add("creation_time=" + icreation_time.Text);
+					_list.Add("last_update_time=" + ilast_update_time.Text);
+					_list.Add("subtitle_version=" + isubtitle_version.Text);
+					_list.Add("subtitle_language=" + isubtitle_language.Text);
+					_list.Add("subtitle_source=" + isubtitle_source.Text);
+					_list.Add("www=" + iwww.Text);
+				}
 				_list.Add(SUBST_FILE_SECTION_END);
 			}
 			if (!SaveList(_list, filename) || !project) return;

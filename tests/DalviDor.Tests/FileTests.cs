@@ -33,12 +33,17 @@ namespace DalviDor.Tests
 				Assert.Equal(new[] { "", "From srt" }, ui.Texts);
 				Assert.Equal("0..24", ui.Span(1));
 
+				// A new, empty project clears the previous file's subtitle from the panel.
+				ui.Call("PauseVideo");
+				ui.Seek(0.5);
+				Assert.True(ui.Yellow() > 0);
 				ui.Expect("No");
 				ui.ExpectFile(avi);
 				ui.ExpectFile(Path.Combine(ui.Dir, "new.srt"));
 				ui.Click("openVideoFileToolStripMenuItem");
 				Assert.True(File.Exists(Path.Combine(ui.Dir, "new.pelnono_sub_cr")));
 				Assert.Equal(new[] { "" }, ui.Texts);
+				Assert.Equal(0, ui.Yellow());
 				Assert.True(Directory.Exists(Path.Combine(ui.Dir, "~new.pelnono_sub_cr_dir")));
 			});
 		}
@@ -84,6 +89,7 @@ namespace DalviDor.Tests
 				string temp = Path.Combine(ui.Dir, "~movie.pelnono_sub_cr_dir");
 				Directory.CreateDirectory(temp);
 				File.WriteAllText(Path.Combine(temp, "movie.pelnono_sub_cr_3"), "");
+				File.WriteAllText(Path.Combine(temp, "sub_config.ini"), "[INFO]\r\nlast_update_time=2000-01-01_00_00_00\r\n");
 				ui.Load();
 				ui.Click("button5");
 				DataGridView aliases = ui.Get<DataGridView>("aliases");
@@ -100,6 +106,16 @@ namespace DalviDor.Tests
 				Assert.Contains("In %\\000/% now", project);
 				Assert.Equal("original_file_name=movie.avi", project[project.ToList().IndexOf(Ui.Start) + 1]);
 				Assert.True(File.Exists(Path.Combine(temp, "movie.pelnono_sub_cr_4")));
+				// The last update time is the save's, in the project file as in sub_config.ini.
+				string saved = project.First(l => l.StartsWith("last_update_time="));
+				Assert.NotEqual("last_update_time=2000-01-01_00_00_00", saved);
+				Assert.Contains(saved, File.ReadAllLines(Path.Combine(temp, "sub_config.ini")).Select(l => l.Replace(" ", "")));
+
+				// Unticked, the info section holds the video's name alone.
+				ui.Get<CheckBox>("save_subtitle_info_checkBox").Checked = false;
+				ui.Click("saveSubtitleFileToolStripMenuItem");
+				project = File.ReadAllLines(Path.Combine(ui.Dir, "movie.pelnono_sub_cr"));
+				Assert.Equal(new[] { Ui.Start, "original_file_name=movie.avi", Ui.End }, project.Skip(project.ToList().IndexOf(Ui.Start)));
 
 				ui.Form.LaunchFromCommandline(Path.Combine(ui.Dir, "movie.pelnono_sub_cr"));
 				Assert.Equal(frames, ui.Frames);
@@ -109,7 +125,7 @@ namespace DalviDor.Tests
 				Assert.Equal("Me", ui.Get<TextBox>("iauthors").Text);
 
 				ui.Call("autosave_timer_Tick", ui.Form, System.EventArgs.Empty);
-				Assert.True(File.Exists(Path.Combine(temp, "movie.pelnono_sub_cr_5")));
+				Assert.True(File.Exists(Path.Combine(temp, "movie.pelnono_sub_cr_6")));
 			});
 		}
 
