@@ -371,7 +371,8 @@ namespace DalviDor
             subtitle_new_end = (int)Math.Round(video.CurrentPosition / AverageTimePerFrame);
 
 
-            if (subtitle_new_start >= subtitle_new_end)
+            // With no start marked nothing happens, as in CreateNewSubtitle.
+            if (subtitle_new_start == -1 || subtitle_new_start >= subtitle_new_end)
             {
                 subtitle_new_end = -1;
 
@@ -449,6 +450,8 @@ namespace DalviDor
                 return true;
 
             DeleteSubtitle((int)Math.Round(video.CurrentPosition / AverageTimePerFrame));
+            // Make update bar
+			OnVideoPlaying();
             return true;
         }
 

@@ -155,7 +155,12 @@ namespace DalviDor
         }
 
         private void suToolStripMenuItem_Click(object sender, EventArgs e) {
-            ShowMessage("Subtitle count: " + subtitle_dictionary.Count.ToString(), dialog_type.INFO);
+            // The subtitles on the timeline are the runs of equal non-zero frames, as SaveSubtitle
+            // numbers them.
+            int _count = 0;
+            for (int i = 0; i < subtitle_frames_count; i++)
+                if (subtitle_frames[i] != 0 && (i == 0 || subtitle_frames[i - 1] != subtitle_frames[i])) _count++;
+            ShowMessage("Subtitle count: " + _count.ToString(), dialog_type.INFO);
         }
 
         private void SubtitleEditBox_KeyUp(object sender, KeyEventArgs e) {

@@ -105,7 +105,7 @@ namespace DalviDor
 				}
 				else
 				{
-					for (int i = subtitle_new_start; i <= subtitle_new_start + _snap; i++)
+					for (int i = subtitle_new_start; i <= subtitle_new_start + _snap && i < subtitle_frames_count; i++)
 					{
 						if (subtitle_frames[i] == 0)
 						{
@@ -122,7 +122,7 @@ namespace DalviDor
 				// the last empty frame within _snap frames.
 				if (subtitle_frames[subtitle_new_end] == 0)
 				{
-					for (int i = subtitle_new_end; i <= subtitle_new_end + _snap; i++)
+					for (int i = subtitle_new_end; i <= subtitle_new_end + _snap && i < subtitle_frames_count; i++)
 					{
 						if (subtitle_frames[i] != 0)
 						{
@@ -133,7 +133,7 @@ namespace DalviDor
 				}
 				else
 				{
-					for (int i = subtitle_new_end; i >= subtitle_new_end - _snap; i--)
+					for (int i = subtitle_new_end; i >= subtitle_new_end - _snap && i >= 0; i--)
 					{
 						if (subtitle_frames[i] == 0)
 						{

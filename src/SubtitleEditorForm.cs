@@ -426,6 +426,7 @@ namespace DalviDor
 		{//main keyboard handler
 			
 			const int WM_KEYDOWN     = 0x0100;
+			const int WM_KEYUP       = 0x0101;
 			const int WM_MOUSEWHEEL  = 0x020A;
 			
 			// WParam holds the virtual key in its low bits, and the mask drops any modifier flags
@@ -456,6 +457,9 @@ namespace DalviDor
 				return true;
 			} else if (m.Msg == WM_KEYDOWN  && keyCode == Keys.Space && ((Control.ModifierKeys == (Keys.Control)))) {
 				PauseVideo();
+				return true;
+			} else if (m.Msg == WM_KEYUP  && keyCode == Keys.Space && ((Control.ModifierKeys == (Keys.Control)))) {
+				// Mono clicks a focused button on Space's key-up, so that is swallowed too.
 				return true;
 			} else if (m.Msg == WM_KEYDOWN  && keyCode == Keys.Add && ((Control.ModifierKeys == (Keys.Control)))) {
 				// Ctrl+Plus and Ctrl+Minus change the timeline resolution but do not return true,
@@ -492,6 +496,14 @@ namespace DalviDor
 					aliases.BeginEdit(false);
 				} catch {
 				}
+			}
+			// Delete on the alias grid is handled here too: Mono's grid removes the row without
+			// raising UserDeletingRow, which asks first and writes the alias into the subtitles.
+			if(aliases.Focused == true && m.Msg == WM_KEYDOWN && keyCode == Keys.Delete && aliases.CurrentRow != null) {
+				DataGridViewRowCancelEventArgs e = new DataGridViewRowCancelEventArgs(aliases.CurrentRow);
+				aliases_UserDeletingRow(aliases, e);
+				if(!e.Cancel) aliases.Rows.Remove(e.Row);
+				return true;
 			}
 			// Returning false lets the message go on to normal dispatch.
 			return false;

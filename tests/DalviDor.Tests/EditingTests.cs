@@ -68,6 +68,21 @@ namespace DalviDor.Tests
 			});
 		}
 
+		[Fact]
+		public void Marks_at_the_video_end_and_a_timing_end_with_no_start_do_not_crash()
+		{
+			Ui.Run(ui => {
+				ui.Load();
+				Mark(ui, 19, 20);
+				Assert.Equal("475..500", ui.Span(4));
+
+				ui.Seek(12);
+				ui.Click("toolStripButton13");
+				Assert.Equal(5, ui.Texts.Count);
+				Assert.Equal(-1, ui.Get<int>("subtitle_new_end"));
+			});
+		}
+
 		static void Mark(Ui ui, double start, double end)
 		{
 			ui.Seek(start);
@@ -121,6 +136,8 @@ namespace DalviDor.Tests
 				ui.Expect("Delete");
 				ui.Click("toolStripButton11");
 				Assert.Equal("-1..-1", ui.Span(1));
+				// The bar and the panel are redrawn at once.
+				Assert.Equal(0, ui.Yellow());
 			});
 		}
 
@@ -209,8 +226,19 @@ namespace DalviDor.Tests
 				Assert.Equal("%\\000/%Hello", ui.Texts[1]);
 				Assert.Equal("PragueHello", ui.Form.ReplaceAliases(ui.Texts[1]));
 
+				// Delete on the grid asks first: Cancel keeps the row and the key.
+				aliases.Focus();
+				aliases.CurrentCell = aliases.Rows[0].Cells[1];
+				Message delete = Message.Create(aliases.Handle, 0x0100, (System.IntPtr)Keys.Delete, System.IntPtr.Zero);
+				ui.Expect("Cancel");
+				Assert.True(ui.Form.PreFilterMessage(ref delete));
+				Assert.Equal(1, aliases.RowCount);
+				Assert.Equal("%\\000/%Hello", ui.Texts[1]);
 				ui.Expect("OK");
-				ui.Raise("aliases", "OnUserDeletingRow", new DataGridViewRowCancelEventArgs(aliases.Rows[0]));
+				// The closed dialog does not hand the focus back without a window manager.
+				aliases.Focus();
+				Assert.True(ui.Form.PreFilterMessage(ref delete));
+				Assert.Equal(0, aliases.RowCount);
 				Assert.Equal("PragueHello", ui.Texts[1]);
 				Assert.Equal("PragueHello", box.Text);
 			});
@@ -232,7 +260,7 @@ namespace DalviDor.Tests
 
 				ui.Expect("OK");
 				ui.Click("suToolStripMenuItem");
-				Assert.Contains("dialog: Subtitle count: 4", ui.Log);
+				Assert.Contains("dialog: Subtitle count: 3", ui.Log);
 			});
 		}
 
