@@ -100,7 +100,8 @@ namespace DalviDor
         private void splitContainer_video_Panel2_Paint(object sender, PaintEventArgs e)
         {
             // The panel's graphics and its off-screen buffer are created again on every paint, so
-            // that the buffer matches the panel's current size.
+            // that the buffer matches the panel's current size. The previous ones are released.
+            if (subtitleDC != null) { subtitleDC.Dispose(); offScreenDC_subtitle.Dispose(); offScreenBmp_subtitle.Dispose(); }
             subtitleDC = ((Panel)sender).CreateGraphics();
             offScreenBmp_subtitle = new Bitmap(((Panel)sender).Width, ((Panel)sender).Height);
             offScreenDC_subtitle = Graphics.FromImage(offScreenBmp_subtitle);
@@ -129,6 +130,7 @@ namespace DalviDor
 
         private void subtitle_bar_Paint(object sender, PaintEventArgs e)
         {
+            if (subtitle_bar_DC != null) { subtitle_bar_DC.Dispose(); offScreenDC_subtitle_bar.Dispose(); offScreenBmp_subtitle_bar.Dispose(); }
             subtitle_bar_DC = ((Panel)sender).CreateGraphics();
             offScreenBmp_subtitle_bar = new Bitmap(((Panel)sender).Width, ((Panel)sender).Height);
             offScreenDC_subtitle_bar = Graphics.FromImage(offScreenBmp_subtitle_bar);
@@ -950,8 +952,7 @@ namespace DalviDor
 
             searchgrid.Rows.Clear();
             // 100 rows are allocated in advance and filled by index. RowCount then trims the grid
-            // to the number of matches. Stopping at the 101st match keeps the grid within that
-            // size.
+            // to the number of matches, at most 100: the 101st match only stops the search.
             searchgrid.Rows.Add(max_results);
             partial_results.Text = "";
 
@@ -1006,7 +1007,7 @@ namespace DalviDor
                 }
             }
 
-            searchgrid.RowCount = rowcount;
+            searchgrid.RowCount = Math.Min(rowcount, max_results);
             searchgrid.AutoResizeColumns();
             searchgrid.AutoResizeRows();
 

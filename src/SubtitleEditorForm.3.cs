@@ -325,6 +325,8 @@ namespace DalviDor
                             offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((end - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
                             Fill_subtitle_bar_subtitles(lenght, start, min);
                         }
+                        // Only the pen made for the subtitle's colour is released; the option pens stay.
+                        if (program_options.show_subtitle_colors) use_pen.Dispose();
                         offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_color, start - 1, subtitle_bar_line_vpos - 5, start - 1, subtitle_bar_line_vpos + 5);
 
                         // erstellen der seit- bzw zeit- abschluss linen des subtitles
@@ -366,6 +368,7 @@ namespace DalviDor
                             offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((end - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
                             Fill_subtitle_bar_subtitles(lenght, start, min);
                         }
+                        if (program_options.show_subtitle_colors) use_pen.Dispose();
 
                         // Two marks are drawn here because this pixel is both the end of one
                         // subtitle and the start of the next.
@@ -605,8 +608,8 @@ namespace DalviDor
 
                     if (subtitle_frames[i] != 0 && subtitle_frames[i] != subtitle) {
                         // The length passed on is the new frame count times the average frame
-                        // time, so the colour reflects the new duration.
-                        UpdateSubtitleColor(subtitle, ((p.Y - p.X + how_many) + 1) * AverageTimePerFrame);
+                        // time, so the colour reflects the new duration. The new start is i + 1.
+                        UpdateSubtitleColor(subtitle, (p.Y - i) * AverageTimePerFrame);
                         return;
                     } else {
                         // mark it as yours
@@ -619,7 +622,7 @@ namespace DalviDor
                     subtitle_frames[i] = 0;
                     how_many++;
                 }
-                UpdateSubtitleColor(subtitle, ((p.Y - p.X - how_many) + 1) * AverageTimePerFrame);
+                UpdateSubtitleColor(subtitle, ((p.Y - where) + 1) * AverageTimePerFrame);
             } else if (direction == top_click_position_struct.RIGHT) {
 
                 // additional mover
@@ -637,7 +640,7 @@ namespace DalviDor
                 // schleife erstellen um über leerräume drüber zu brettern
                 for (int i = p.Y; i <= where; i++) {
                     if (subtitle_frames[i] != 0 && subtitle_frames[i] != subtitle) { //check if its free, or yourself or other subtitle with already set id
-                        UpdateSubtitleColor(subtitle, ((p.Y - p.X + how_many) + 1) * AverageTimePerFrame);
+                        UpdateSubtitleColor(subtitle, (i - p.X) * AverageTimePerFrame);
                         return;
                     } else {
                         //set Subtitle ID
@@ -656,7 +659,7 @@ namespace DalviDor
                 if (where < p.Y && SecondModifier()) {
                     MoveWholeSubtitles(p.Y + 1, (where - p.Y));
                 }
-                UpdateSubtitleColor(subtitle, ((p.Y - p.X - how_many) + 1) * AverageTimePerFrame);
+                UpdateSubtitleColor(subtitle, ((where - p.X) + 1) * AverageTimePerFrame);
 
             } else if (direction == top_click_position_struct.CENTER) { //center
 

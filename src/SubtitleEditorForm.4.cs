@@ -316,7 +316,7 @@ namespace DalviDor
 				if (_length > _expected)
 				{
 					double _step = 100.0 / (_expected * 2.0 - _expected);
-					percentage = (int)Math.Round(_step * (_length - _expected));
+					percentage = (int)Math.Round(Math.Min(_step * (_length - _expected), 100.0));
 				}
 				if (_length == _expected) percentage = 0;
 			}
@@ -426,7 +426,7 @@ namespace DalviDor
 				if (offset > _free) offset = _free;
 				// Copy from the end backwards so no frame is overwritten before it has been moved.
 				for (int i = _last_used; i >= start_point; i--) subtitle_frames[i + offset] = subtitle_frames[i];
-				for (int i = start_point; i < start_point + offset; i++) subtitle_frames[i] = 0;
+				for (int i = start_point; i < start_point + offset && i < subtitle_frames_count; i++) subtitle_frames[i] = 0;
 				return offset;
 			}
 			if (offset < 0)
@@ -678,9 +678,8 @@ namespace DalviDor
 		{
 			try
 			{
-				System.IO.TextWriter tw = new System.IO.StreamWriter(filename, false, System.Text.Encoding.GetEncoding("Windows-1250"));
-				for (int i = 0; i < list.Count; i++) tw.WriteLine(list[i]);
-				tw.Close();
+				using (System.IO.TextWriter tw = new System.IO.StreamWriter(filename, false, System.Text.Encoding.GetEncoding("Windows-1250")))
+					for (int i = 0; i < list.Count; i++) tw.WriteLine(list[i]);
 			}
 			catch
 			{
@@ -917,16 +916,18 @@ namespace DalviDor
 				// *** Detect byte order mark if any - otherwise assume default
 				byte[] buffer = new byte[5];
 
-				FileStream file = new FileStream(srcFile, FileMode.Open);
+				FileStream file = new FileStream(srcFile, FileMode.Open, FileAccess.Read);
 				file.Read(buffer, 0, 5);
 				file.Close();
 
 				if (buffer[0] == 0xef && buffer[1] == 0xbb && buffer[2] == 0xbf)
 					_result = Encoding.UTF8;
 				else if (buffer[0] == 0xfe && buffer[1] == 0xff)
+					_result = Encoding.BigEndianUnicode; // UTF16BE;
+				else if (buffer[0] == 0xff && buffer[1] == 0xfe)
 					_result = Encoding.Unicode; // UTF16LE;
 				else if (buffer[0] == 0 && buffer[1] == 0 && buffer[2] == 0xfe && buffer[3] == 0xff)
-					_result = Encoding.UTF32;
+					_result = new UTF32Encoding(true, true); // UTF32BE
 				else if (buffer[0] == 0x2b && buffer[1] == 0x2f && buffer[2] == 0x76)
 					_result = Encoding.UTF7;
 			}

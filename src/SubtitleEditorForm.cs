@@ -435,8 +435,9 @@ namespace DalviDor
 			
 			// Plain Ctrl+Left uses an exact match on the modifiers, so it does not also catch
 			// Ctrl+Alt+Left, which is tested further down as frame stepping. The same holds for
-			// Ctrl+Right.
-			if (m.Msg == WM_KEYDOWN  && keyCode == Keys.Left && ((Control.ModifierKeys == (Keys.Control))))
+			// Ctrl+Right. Before a video is opened, none of these keys has anything to act on.
+			if (video == null) {
+			} else if (m.Msg == WM_KEYDOWN  && keyCode == Keys.Left && ((Control.ModifierKeys == (Keys.Control))))
 			{
 				_MESSAGE_VIDEO_BACK();
 				return true;
@@ -521,7 +522,7 @@ namespace DalviDor
 		{
 			// The path is split into directory and file and then joined again with a backslash.
 			// Every derived path (video, temp directory) is built relative to this directory.
-			string dir	= Path.GetDirectoryName(srt);
+			string dir	= Path.GetDirectoryName(Path.GetFullPath(srt));
 			string file = Path.GetFileName(srt);
 			
 

@@ -162,12 +162,18 @@ namespace DalviDor.Tests
 		{
 			Ui.Run(ui => {
 				ui.Load();
+				// The colour set while an edge is dragged is the one the new length gives.
+				ui.Texts[1] = new string('x', 22);
+				System.Collections.Generic.List<Color> colours = ui.Get<System.Collections.Generic.List<Color>>("subtitle_dictionary_color");
+				System.Action coloured = () => { Color dragged = colours[1]; ui.Form.UpdateSubtitleColor(1); Assert.Equal(colours[1], dragged); };
 				ui.Form.MoveSubtitle(top_click_position_struct.LEFT, 1, 20);
 				Assert.Equal("20..74", ui.Span(1));
+				coloured();
 				ui.Form.MoveSubtitle(top_click_position_struct.LEFT, 1, 30);
 				Assert.Equal("30..74", ui.Span(1));
 				ui.Form.MoveSubtitle(top_click_position_struct.RIGHT, 1, 90);
 				Assert.Equal("30..90", ui.Span(1));
+				coloured();
 				ui.Form.MoveSubtitle(top_click_position_struct.RIGHT, 1, 120);
 				Assert.Equal("30..99", ui.Span(1));
 				ui.Form.MoveSubtitle(top_click_position_struct.CENTER, 1, 10);

@@ -79,6 +79,13 @@ namespace DalviDor.Tests
 				ui.Form.LaunchFromCommandline(plain);
 				Assert.Contains("dialog: Cannot parse file for video file name!", ui.Log);
 				Assert.EndsWith("movie.pelnono_sub_cr", ui.Form.subtitle_filename);
+
+				// The byte order mark tells the encoding: UTF-16 LE, UTF-16 BE, UTF-32 BE.
+				System.Text.Encoding[] marked = { new System.Text.UnicodeEncoding(false, true), new System.Text.UnicodeEncoding(true, true), new System.Text.UTF32Encoding(true, true) };
+				Assert.Equal(new[] { 1200, 1201, 12001 }, marked.Select(e => {
+					File.WriteAllText(plain, "1", e);
+					return ui.Form.GetFileEncoding(plain).CodePage;
+				}));
 			});
 		}
 

@@ -62,6 +62,13 @@ namespace DalviDor.Tests
 				Assert.Equal("Hello", box.Text);
 				Assert.False(box.ReadOnly);
 				Assert.True(ui.Yellow() > 0);
+				// A repaint releases the buffers of the one before.
+				System.Drawing.Bitmap panel = ui.Get<System.Drawing.Bitmap>("offScreenBmp_subtitle"), bar = ui.Get<System.Drawing.Bitmap>("offScreenBmp_subtitle_bar");
+				PaintEventArgs paint = new PaintEventArgs(ui.Form.CreateGraphics(), System.Drawing.Rectangle.Empty);
+				ui.Call("splitContainer_video_Panel2_Paint", ui.Get<SplitContainer>("splitContainer_video").Panel2, paint);
+				ui.Call("subtitle_bar_Paint", ui.Get<Panel>("subtitle_bar"), paint);
+				Assert.Throws<System.ArgumentException>(() => panel.Width + bar.Width);
+				Assert.True(ui.Yellow() > 0);
 				ui.Seek(3.5);
 				Assert.Equal("", box.Text);
 				Assert.True(box.ReadOnly);

@@ -20,6 +20,10 @@ namespace DalviDor.Tests
 				Assert.False(ui.Get<ToolStripMenuItem>("toolStripMenuItem3").Enabled);
 				Assert.False(ui.Get<SplitContainer>("splitContainer_main").Visible);
 				Assert.Contains("CTRL+SPACE", ui.Get<RichTextBox>("shortcuts_info").Text);
+				// Ctrl+Space before a video is open is left alone.
+				Ui.Ctrl(true);
+				Message space = Message.Create(ui.Form.Handle, 0x0100, (System.IntPtr)Keys.Space, System.IntPtr.Zero);
+				Assert.False(ui.Form.PreFilterMessage(ref space));
 			});
 		}
 

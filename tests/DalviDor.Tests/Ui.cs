@@ -65,6 +65,7 @@ namespace DalviDor.Tests
 						ui.Form.Dispose();
 					} catch { }
 					ui.answerer.Stop();
+					Ctrl(false);
 					unexpected = ui.Unexpected;
 					File.Delete(ConfigFile);
 					try { Directory.Delete(ui.Dir, true); } catch { }
@@ -156,6 +157,13 @@ namespace DalviDor.Tests
 			object c = Get(control);
 			try { c.GetType().GetMethods(All).First(m => m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(args)).Invoke(c, new object[] { args }); }
 			catch (TargetInvocationException e) { throw e.InnerException; }
+		}
+
+		// Holds Ctrl down or lets it go, in the X11 keyboard state that Mono's ModifierKeys reads.
+		public static void Ctrl(bool down)
+		{
+			object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", All).GetValue(null);
+			((byte[])keyboard.GetType().GetField("key_state_table", All).GetValue(keyboard))[(int)Keys.ControlKey] = (byte)(down ? 0x80 : 0);
 		}
 
 		public static MouseEventArgs Mouse(MouseButtons button, int x, int y, int clicks = 1) { return new MouseEventArgs(button, clicks, x, y, 0); }
