@@ -597,9 +597,6 @@ namespace DalviDor
             p = Get_Subtitle_Metrics_From_Dictionary(subtitle, where + 2);
             if (direction == 0) { //left
 
-                // additional mover
-                int how_many = 0;
-
                 // Dragging the start past the end is ignored.
                 if (where > p.Y) { return; }
 
@@ -614,19 +611,14 @@ namespace DalviDor
                     } else {
                         // mark it as yours
                         subtitle_frames[i] = subtitle;
-                        how_many++;
                     }
                 }
                 //nullen ozw shiften falls verkleinerung der länge
                 for (int i = p.X; i < where; i++) {
                     subtitle_frames[i] = 0;
-                    how_many++;
                 }
                 UpdateSubtitleColor(subtitle, ((p.Y - where) + 1) * AverageTimePerFrame);
             } else if (direction == top_click_position_struct.RIGHT) {
-
-                // additional mover
-                int how_many = 0;
 
                 if (where < p.X) { return; }
 
@@ -645,14 +637,12 @@ namespace DalviDor
                     } else {
                         //set Subtitle ID
                         subtitle_frames[i] = subtitle;
-                        how_many++;
                     }
                 }
 
                 //nullen ozw shiften falls verkleinerung der länge
                 for (int i = p.Y; i > where; i--) {
                     subtitle_frames[i] = 0;
-                    how_many++;
                 }
                 // When the end moved left with the modifier held, the later subtitles follow by
                 // the same negative distance.

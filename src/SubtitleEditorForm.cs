@@ -432,12 +432,13 @@ namespace DalviDor
 			// WParam holds the virtual key in its low bits, and the mask drops any modifier flags
 			// so that only the bare key is compared.
 			Keys keyCode = (Keys)(int)m.WParam & Keys.KeyCode;
+			// Before a video is opened, no key here has anything to act on, and the grid is hidden.
+			if (video == null) return false;
 			
 			// Plain Ctrl+Left uses an exact match on the modifiers, so it does not also catch
 			// Ctrl+Alt+Left, which is tested further down as frame stepping. The same holds for
-			// Ctrl+Right. Before a video is opened, none of these keys has anything to act on.
-			if (video == null) {
-			} else if (m.Msg == WM_KEYDOWN  && keyCode == Keys.Left && ((Control.ModifierKeys == (Keys.Control))))
+			// Ctrl+Right.
+			if (m.Msg == WM_KEYDOWN  && keyCode == Keys.Left && ((Control.ModifierKeys == (Keys.Control))))
 			{
 				_MESSAGE_VIDEO_BACK();
 				return true;
