@@ -94,7 +94,7 @@ namespace DalviDor
 			this.shortcuts_info = new System.Windows.Forms.RichTextBox();
 			this.tabPage4 = new System.Windows.Forms.TabPage();
 			this.label21 = new System.Windows.Forms.Label();
-			this.quicksearc = new System.Windows.Forms.TextBox();
+			this.quicksearch = new System.Windows.Forms.TextBox();
 			this.button4 = new System.Windows.Forms.Button();
 			this.partial_results = new System.Windows.Forms.Label();
 			this.searchgrid = new System.Windows.Forms.DataGridView();
@@ -905,7 +905,7 @@ namespace DalviDor
 			this.tabPage4.Controls.Add(this.searchgrid);
 			this.tabPage4.Controls.Add(this.partial_results);
 			this.tabPage4.Controls.Add(this.button4);
-			this.tabPage4.Controls.Add(this.quicksearc);
+			this.tabPage4.Controls.Add(this.quicksearch);
 			this.tabPage4.Controls.Add(this.label21);
 			this.tabPage4.DataBindings.Add(new System.Windows.Forms.Binding("Text", global::DalviDor.Properties.Settings.Default, "__tabs_quick_search", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.tabPage4.AutoScroll = true;
@@ -923,12 +923,12 @@ namespace DalviDor
 			this.label21.Name = "label21";
 			this.label21.Text = global::DalviDor.Properties.Settings.Default.__quick_search;
 			// 
-			// quicksearc
+			// quicksearch
 			// 
-			this.quicksearc.TextChanged += new System.EventHandler(this.quicksearch_TextChanged);
-			this.quicksearc.Location = new System.Drawing.Point(3, 19);
-			this.quicksearc.Name = "quicksearc";
-			this.quicksearc.Size = new System.Drawing.Size(80, 20);
+			this.quicksearch.TextChanged += new System.EventHandler(this.quicksearch_TextChanged);
+			this.quicksearch.Location = new System.Drawing.Point(3, 19);
+			this.quicksearch.Name = "quicksearch";
+			this.quicksearch.Size = new System.Drawing.Size(80, 20);
 			// 
 			// button4
 			// 
@@ -1274,9 +1274,9 @@ namespace DalviDor
 			this.Name = "hl";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "DalviDor";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.hl_FormClosing);
-			this.Load += new System.EventHandler(this.hl_Load);
-			this.Shown += new System.EventHandler(this.hl_Shown);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SubtitleEditorForm_FormClosing);
+			this.Load += new System.EventHandler(this.SubtitleEditorForm_Load);
+			this.Shown += new System.EventHandler(this.SubtitleEditorForm_Shown);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
 			this.menuStrip1.ResumeLayout(false);

@@ -628,8 +628,8 @@ namespace DalviDor
 
 		public void ShowCounter()
 		{
-			XXX_pom++;
-			this.Text = XXX_pom.ToString();
+			shown_counter++;
+			this.Text = shown_counter.ToString();
 		}
 
 		public int ExamineSubtitleTempDir(string directory)

@@ -217,8 +217,8 @@ namespace DalviDor
             // Samples a 201-pixel blend from light blue through lime green to red into
             // color_gradient, so indexes 0 to 200 run from light blue, through green at 100, to
             // red.
-            Bitmap buffor = new Bitmap(201, 1);
-            Graphics tmp_graphics = Graphics.FromImage(buffor);
+            Bitmap buffer = new Bitmap(201, 1);
+            Graphics tmp_graphics = Graphics.FromImage(buffer);
 
             LinearGradientBrush b = new LinearGradientBrush(new Point(0, 50), new Point(201, 50), Color.Green, Color.Red);
 
@@ -231,7 +231,7 @@ namespace DalviDor
             tmp_graphics.FillRectangle(b, 0, 0, 201, 100);
 
             for (int i = 0; i < 201; i++)
-                color_gradient[i] = buffor.GetPixel(i, 0);
+                color_gradient[i] = buffer.GetPixel(i, 0);
             return;
         }
 
@@ -558,7 +558,7 @@ namespace DalviDor
                     // mouse, counted from the position saved at MouseDown. Dragging 10 px right at
                     // resolution 2 and 25 fps moves back 10 × 2 × 0.04 = 0.8 s.
                     double new_position =
-                                ((float)(subtitle_bar_mousedown_position.X - e.X)) * subtitle_bar_resolution * AverageTimePerFrame + subtitle_bar_mousedown_video_positon;
+                                ((float)(subtitle_bar_mousedown_position.X - e.X)) * subtitle_bar_resolution * AverageTimePerFrame + subtitle_bar_mousedown_video_position;
                     int frame_length = (int)(Math.Round(new_position / AverageTimePerFrame));
 
                     try
@@ -709,13 +709,13 @@ namespace DalviDor
                 }
             }
 
-            if (mouse_not_moded_vista_tooltip_bug_x != e.X || mouse_not_moded_vista_tooltip_bug_y != e.Y)
+            if (mouse_not_moved_vista_tooltip_bug_x != e.X || mouse_not_moved_vista_tooltip_bug_y != e.Y)
             {
                 toolTip_progressbar.SetToolTip(subtitle_bar, tooltip_string);
             }
 
-            mouse_not_moded_vista_tooltip_bug_x = e.X;
-            mouse_not_moded_vista_tooltip_bug_y = e.Y;
+            mouse_not_moved_vista_tooltip_bug_x = e.X;
+            mouse_not_moved_vista_tooltip_bug_y = e.Y;
 
             subtitle_bar.Cursor = mouse_cursor;
         }
@@ -723,7 +723,7 @@ namespace DalviDor
         private void subtitle_bar_MouseDown(object sender, MouseEventArgs e)
         {
             subtitle_bar_mousedown_position = e.Location;
-            subtitle_bar_mousedown_video_positon = video.CurrentPosition;
+            subtitle_bar_mousedown_video_position = video.CurrentPosition;
         }
 
         private void subtitle_bar_MouseClick(object sender, MouseEventArgs e)
@@ -806,7 +806,7 @@ namespace DalviDor
             if (video_repeating)
             {
                 subtitle_dictionary[repeating_subtitle] = SubtitleEditBox.Text;
-                writing_update_timer_pomint = repeating_subtitle;
+                writing_update_timer_subtitle = repeating_subtitle;
 
                 // Starts a one-shot delay. The tick turns the timer off and recolours only the key
                 // saved here, so a burst of typing is handled once.
@@ -815,7 +815,7 @@ namespace DalviDor
             else if (!video_playing)
             {
                 subtitle_dictionary[subtitle_prev_dictionary] = SubtitleEditBox.Text;
-                writing_update_timer_pomint = subtitle_prev_dictionary;
+                writing_update_timer_subtitle = subtitle_prev_dictionary;
 
                 writing_update_timer.Enabled = true;
             }
@@ -843,11 +843,11 @@ namespace DalviDor
         private void writing_update_timer_Tick(object sender, EventArgs e)
         {
             writing_update_timer.Enabled = false;
-            UpdateSubtitleColor(writing_update_timer_pomint);
+            UpdateSubtitleColor(writing_update_timer_subtitle);
 			OnVideoPlaying();
         }
 
-        private void hl_Load(object sender, EventArgs e)
+        private void SubtitleEditorForm_Load(object sender, EventArgs e)
         {
             // Inits all tabs - avoids bugs
             for (int i = 0; i < tabControl1.TabCount; i++)
@@ -857,7 +857,7 @@ namespace DalviDor
             tabControl1.SelectedIndex = 0;
         }
 
-        private void hl_FormClosing(object sender, FormClosingEventArgs e)
+        private void SubtitleEditorForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Save config options
             Properties.Settings.Default._hl_location_x = this.Location.X;
@@ -936,7 +936,7 @@ namespace DalviDor
             }
         }
 
-        private void hl_Shown(object sender, EventArgs e)
+        private void SubtitleEditorForm_Shown(object sender, EventArgs e)
         {
             UpdateConfigFromGUI();
             UpdateSubtitleColor();

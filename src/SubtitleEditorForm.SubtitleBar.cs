@@ -8,11 +8,11 @@ namespace DalviDor
     public partial class SubtitleEditorForm : System.Windows.Forms.Form, System.Windows.Forms.IMessageFilter
     {
         private void quicksearch_TextChanged(Object sender, EventArgs e) {
-            QuickSearch(quicksearc.Text);
+            QuickSearch(quicksearch.Text);
         }
 
         private void button4_Click(Object sender, EventArgs e) {
-            QuickSearch(quicksearc.Text);
+            QuickSearch(quicksearch.Text);
         }
 
         private void button2_Click_1(Object sender, EventArgs e) {
@@ -197,16 +197,16 @@ namespace DalviDor
                 max_subtitle_bar = subtitle_frames_count - 1;
             }
 
-            // Scanning always starts in the free state with min 0, so a subtitle already open at
+            // Scanning always starts in the free state with run_id 0, so a subtitle already open at
             // the first scanned frame is treated as starting there.
             int last_id = 0;
             bool follow = false;
             bool falling = true;
-            int min = 0;
-            int end = 0;
+            int run_id = 0;
+            int run_start = 0;
 
             float start = 0;
-            float lenght = 0;
+            float length = 0;
 
             Pen use_pen;
 
@@ -237,11 +237,11 @@ namespace DalviDor
                             //Position der vertikal Linie
                             start = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution);
                             //frames Breite
-                            lenght = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution - ((i - (subtitle_bar_timeline_high / AverageTimePerFrame) - offset_subtitle_bar) / subtitle_bar_resolution));
+                            length = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution - ((i - (subtitle_bar_timeline_high / AverageTimePerFrame) - offset_subtitle_bar) / subtitle_bar_resolution));
 
                             //Faktor der ausgerechnet wird
                             if (subtitle_bar_timeline_low != 0) {
-                                lenght = lenght / subtitle_bar_timeline_low;
+                                length = length / subtitle_bar_timeline_low;
                             }
 
                             offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_timeline_high_color, start, subtitle_bar_line_vbottom - 4, start, subtitle_bar_line_vbottom);
@@ -256,7 +256,7 @@ namespace DalviDor
 
                             // Minor ticks start at 1 because position 0 is the major tick itself.
                             for (float bar = 1; bar < subtitle_bar_timeline_low; bar++) {
-                                offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_timeline_low_color, start + lenght * bar, subtitle_bar_line_vbottom - 2, start + lenght * bar, subtitle_bar_line_vbottom);
+                                offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_timeline_low_color, start + length * bar, subtitle_bar_line_vbottom - 2, start + length * bar, subtitle_bar_line_vbottom);
                             }
                         }
                     }
@@ -269,7 +269,7 @@ namespace DalviDor
                 }
 
                 // subtitle_frames holds the subtitle id owning each frame, 0 for free frames; the
-                // walk below reacts only when this id differs from min, the id of the run being
+                // walk below reacts only when this id differs from run_id, the id of the run being
                 // tracked.
                 last_id = subtitle_frames[i];
 
@@ -300,61 +300,61 @@ namespace DalviDor
                 }
 
                 //last_id = id ID ungleich.
-                if (last_id != min) {
+                if (last_id != run_id) {
 
                     //end = letztes Subtitle
 
                     if (follow && last_id == 0) { //wenn flag für subtiteleintrag und 0 dann teil start, textslide, end
                         start = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution);
-                        lenght = (float)((end - offset_subtitle_bar) / subtitle_bar_resolution) + 2;
+                        length = (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2;
                         //Farbe des subtitle
 
                         if (program_options.show_subtitle_colors) {
                             // A new 2 pixel pen is made from the subtitle's own colour only when
                             // colour display is enabled.
-                            use_pen = new Pen(subtitle_dictionary_color[(int)min], 2);
+                            use_pen = new Pen(subtitle_dictionary_color[(int)run_id], 2);
                         } else {
                             use_pen = program_options.subtitle_bar_color;
                         }
                         if (done) {
-                            offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((end - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
+                            offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
                             // The span pixels are tagged with the plain subtitle id so a mouse
                             // position on the bar maps back to that subtitle.
-                            Fill_subtitle_bar_subtitles(lenght, start, min);
+                            Fill_subtitle_bar_subtitles(length, start, run_id);
                         } else {
-                            offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((end - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
-                            Fill_subtitle_bar_subtitles(lenght, start, min);
+                            offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
+                            Fill_subtitle_bar_subtitles(length, start, run_id);
                         }
                         // Only the pen made for the subtitle's colour is released; the option pens stay.
                         if (program_options.show_subtitle_colors) use_pen.Dispose();
                         offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_color, start - 1, subtitle_bar_line_vpos - 5, start - 1, subtitle_bar_line_vpos + 5);
 
                         // erstellen der seit- bzw zeit- abschluss linen des subtitles
-                        int som = (int)Math.Truncate((double)((start - lenght) / 2));
-                        if (som > 10) {
+                        int half_span = (int)Math.Truncate((double)((start - length) / 2));
+                        if (half_span > 10) {
                             // Ids offset by 200000000 tag the grab zone just before the end of a
                             // span and ids offset by 100000000 tag the zone just after its start,
                             // so the value stored per pixel tells the id and which part was hit.
-                            Fill_subtitle_bar_subtitles(start - 9, start, 200000000 + min);
-                            Fill_subtitle_bar_subtitles(lenght, lenght + 9, 100000000 + min);
+                            Fill_subtitle_bar_subtitles(start - 9, start, 200000000 + run_id);
+                            Fill_subtitle_bar_subtitles(length, length + 9, 100000000 + run_id);
                         } else {
-                            Fill_subtitle_bar_subtitles(start - som, start, 200000000 + min);
-                            Fill_subtitle_bar_subtitles(lenght, lenght + som - 1, 100000000 + min);
+                            Fill_subtitle_bar_subtitles(start - half_span, start, 200000000 + run_id);
+                            Fill_subtitle_bar_subtitles(length, length + half_span - 1, 100000000 + run_id);
                         }
 
                         done = false;
                         follow = false;
                         falling = !falling;
-                        min = last_id;
+                        run_id = last_id;
                     } else if (follow) { // normal subtitle
 
                         start = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution);
-                        lenght = (float)((end - offset_subtitle_bar) / subtitle_bar_resolution) + 2;
+                        length = (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2;
 
                         //Farbe des subtitle
 
                         if (program_options.show_subtitle_colors) {
-                            use_pen = new Pen(subtitle_dictionary_color[(int)min], 2);
+                            use_pen = new Pen(subtitle_dictionary_color[(int)run_id], 2);
                         } else {
                             use_pen = program_options.subtitle_bar_color;
                         }
@@ -362,11 +362,11 @@ namespace DalviDor
                         if (done) {
 
                             //End des letzten subs bis start des neuen
-                            offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((end - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
-                            Fill_subtitle_bar_subtitles(lenght, start, min);
+                            offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
+                            Fill_subtitle_bar_subtitles(length, start, run_id);
                         } else {
-                            offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((end - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
-                            Fill_subtitle_bar_subtitles(lenght, start, min);
+                            offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
+                            Fill_subtitle_bar_subtitles(length, start, run_id);
                         }
                         if (program_options.show_subtitle_colors) use_pen.Dispose();
 
@@ -375,21 +375,21 @@ namespace DalviDor
                         offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_both, start - 1, subtitle_bar_line_vpos - 5, start - 1, subtitle_bar_line_vpos + 5);
                         offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_both, start + 1, subtitle_bar_line_vpos - 5, start + 1, subtitle_bar_line_vpos + 5);
 
-                        int som = (int)Math.Truncate((double)((start - lenght) / 2));
-                        if (som > 10) {
-                            Fill_subtitle_bar_subtitles(start - 9, start, 200000000 + min);
-                            Fill_subtitle_bar_subtitles(lenght, lenght + 9, 100000000 + min);
+                        int half_span = (int)Math.Truncate((double)((start - length) / 2));
+                        if (half_span > 10) {
+                            Fill_subtitle_bar_subtitles(start - 9, start, 200000000 + run_id);
+                            Fill_subtitle_bar_subtitles(length, length + 9, 100000000 + run_id);
                         } else {
-                            Fill_subtitle_bar_subtitles(start - som, start, 200000000 + min);
-                            Fill_subtitle_bar_subtitles(lenght, lenght + som - 1, 100000000 + min);
+                            Fill_subtitle_bar_subtitles(start - half_span, start, 200000000 + run_id);
+                            Fill_subtitle_bar_subtitles(length, length + half_span - 1, 100000000 + run_id);
                         }
 
                         done = true;
                         // A subtitle directly following another starts a new run at this frame
                         // without passing through the free state.
-                        end = i;
+                        run_start = i;
                         falling = !falling;
-                        min = last_id;
+                        run_id = last_id;
                     } else if (!follow) {
                         start = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution);
 
@@ -400,10 +400,10 @@ namespace DalviDor
                         Fill_subtitle_bar_subtitles((start + 1), (start + 2), 100000000 + last_id);
 
                         follow = true;
-                        end = i;
-                        min = last_id;
+                        run_start = i;
+                        run_id = last_id;
                     } else {
-                        min = last_id;
+                        run_id = last_id;
                         Log("Abnormal error in DrawSubtitleBar procedure. Contact author!", log_debug_level.ERROR);
                         ShowMessage("Abnormal error in DrawSubtitleBar procedure. Contact author!", dialog_type.ERROR);
                     }
@@ -416,17 +416,17 @@ namespace DalviDor
 
         public void UpdateTimeLine() {
             toolStripStatusLabel_scale.Text = "Scale: " + subtitle_bar_resolution;
-            int unknown = 100;//Magic Number
+            int tick_spacing = 100;
 
             // Sobald es auf Modulo ist wird Spaltenweise gesprungen
-            int div = (int)(Math.Ceiling(subtitle_bar_resolution * unknown * AverageTimePerFrame));
+            int div = (int)(Math.Ceiling(subtitle_bar_resolution * tick_spacing * AverageTimePerFrame));
             int high = 0;
             int low = 0;
 
-            for (int i = 0; i < TimeSpan.GetLength(0); i++) {
-                if (TimeSpan[i, 0] >= div) {
-                    high = TimeSpan[i, 0];
-                    low = TimeSpan[i, 1];
+            for (int i = 0; i < timeline_steps.GetLength(0); i++) {
+                if (timeline_steps[i, 0] >= div) {
+                    high = timeline_steps[i, 0];
+                    low = timeline_steps[i, 1];
                     break;
                 }
             }
@@ -625,8 +625,8 @@ namespace DalviDor
                 // With the second modifier held, later subtitles are shifted first to make room,
                 // and where is reduced to the distance they could actually move.
                 if (where > p.Y && SecondModifier()) {
-                    int direct = MoveWholeSubtitles(p.Y + 1, (where - p.Y));
-                    where = p.Y + direct;
+                    int shifted = MoveWholeSubtitles(p.Y + 1, (where - p.Y));
+                    where = p.Y + shifted;
                 }
 
                 // schleife erstellen um über leerräume drüber zu brettern
@@ -655,8 +655,8 @@ namespace DalviDor
 
                 if (where >= p.X) {
                     if (SecondModifier()) {
-                        int direct = MoveWholeSubtitles(p.Y + 1, (where - p.X));
-                        where = p.X + direct;
+                        int shifted = MoveWholeSubtitles(p.Y + 1, (where - p.X));
+                        where = p.X + shifted;
                     }
 
                     int distance = (where - p.X);

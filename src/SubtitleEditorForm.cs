@@ -54,7 +54,7 @@ namespace DalviDor
 		//##########################################
 		private int video_duration_frames;
 		
-		private string mouse_not_moded_vista_tooltip_bug_tooltip = "";
+		private string mouse_not_moved_vista_tooltip_bug_tooltip = "";
 
 		//##########################################
 		//  REPEATING SUBTITLES
@@ -77,7 +77,7 @@ namespace DalviDor
 		//##########################################
 		private double subtitle_bar_resolution = 1.0f;
 		
-		public	int[,] TimeSpan = new int[,] {
+		public	int[,] timeline_steps = new int[,] {
 			{1,10},{2,20},{5,10},{10,10},
 			{15,15},{20,20},{30,10},{60,6},
 			{120,12},{300,10},{600,10},{900,15},
@@ -106,7 +106,7 @@ namespace DalviDor
 		//    SUBTITLE BAR MOUSE STUFF
 		//########################################
 		public System.Drawing.Point subtitle_bar_mousedown_position;
-		public double subtitle_bar_mousedown_video_positon;
+		public double subtitle_bar_mousedown_video_position;
 		public bool subtitle_bar_mousedown_video_moving = false;
 
 		public top_click_position_struct top_click_position;
@@ -115,13 +115,13 @@ namespace DalviDor
 		private int moving_subtitle_click_on_center_offset;
 
 		//subtitle bar moving corrector
-		private int mouse_not_moded_vista_tooltip_bug_x;
-		private int mouse_not_moded_vista_tooltip_bug_y;
+		private int mouse_not_moved_vista_tooltip_bug_x;
+		private int mouse_not_moved_vista_tooltip_bug_y;
 
 		//########################################
 		//    SUBTITLE WRITING
 		//########################################
-		private int writing_update_timer_pomint;
+		private int writing_update_timer_subtitle;
 		private int writing_editing_subtitle;
 		private double writing_subtitle_duration = 0.0d;
 
@@ -210,7 +210,7 @@ namespace DalviDor
 		
 		public Subtitle_info subtitle_info = new Subtitle_info();
 		
-		private int XXX_pom;
+		private int shown_counter;
 		
 		private int alias_last_val = 0;
 		
@@ -306,7 +306,7 @@ namespace DalviDor
 		private Label label17;
 		private Label label19;
 		private DataGridView searchgrid;
-		private TextBox quicksearc;
+		private TextBox quicksearch;
 		private Label label21;
 		private DataGridViewTextBoxColumn no;
 		private DataGridViewTextBoxColumn time;
@@ -573,9 +573,9 @@ namespace DalviDor
 				}
 				
 				
-			} catch(Exception lh) {
-				Log(lh.Message,log_debug_level.ERROR);
-				this.ShowMessage(lh.Message,dialog_type.ERROR);
+			} catch(Exception ex) {
+				Log(ex.Message,log_debug_level.ERROR);
+				this.ShowMessage(ex.Message,dialog_type.ERROR);
 				return;
 			}
 				
@@ -604,9 +604,9 @@ namespace DalviDor
 				StartVideo();
 				LoadSubtitleFile();
 				video_timer.Enabled = true;
-			} catch(Exception jl) {
-				Log(jl.Message,log_debug_level.ERROR);
-				ShowMessage("Error in running from commandline!\n"+jl.Message,dialog_type.ERROR);
+			} catch(Exception ex) {
+				Log(ex.Message,log_debug_level.ERROR);
+				ShowMessage("Error in running from commandline!\n"+ex.Message,dialog_type.ERROR);
 			}
 		}
 		

@@ -255,7 +255,7 @@ namespace DalviDor.Tests
 		{
 			Ui.Run(ui => {
 				ui.Load();
-				ui.Get<TextBox>("quicksearc").Text = "LINE";
+				ui.Get<TextBox>("quicksearch").Text = "LINE";
 				DataGridView grid = ui.Get<DataGridView>("searchgrid");
 				Assert.Equal(1, grid.RowCount);
 				Assert.Equal("2", grid.Rows[0].Cells[0].Value);
