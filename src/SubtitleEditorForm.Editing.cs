@@ -585,8 +585,8 @@ namespace DalviDor
 			program_options.subtitle_color = Color.Yellow;
 			program_options.subtitle_color_original = Color.Red;
 			program_options.subtitle_bar_linewidth = 2;
-			program_options.subtitle_bar_color = new Pen(Color.Lime, (float)program_options.subtitle_bar_linewidth);
-			program_options.subtitle_bar_both = new Pen(Color.Salmon, (float)program_options.subtitle_bar_linewidth);
+			program_options.subtitle_bar_color = new Pen(Color.Lime, program_options.subtitle_bar_linewidth);
+			program_options.subtitle_bar_both = new Pen(Color.Salmon, program_options.subtitle_bar_linewidth);
 			program_options.subtitle_bar_background = Color.Black;
 			program_options.subtitle_bar_centerline = new Pen(Color.Red, 2);
 			program_options.subtitle_bar_idlecolor = new Pen(Color.Gray, 1);

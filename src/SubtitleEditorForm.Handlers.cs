@@ -42,7 +42,7 @@ namespace DalviDor
                     // Maps the pixel to seconds through the bar's Maximum, which is kept in
                     // milliseconds (see OnVideoPlaying). At 500 px with Maximum 600000, x = 250
                     // gives 300 s.
-                    double position = ((((double)e.X)) / video_progressbar.Width) * (double)video_progressbar.Maximum / 1000;
+                    double position = ((double)e.X / video_progressbar.Width) * video_progressbar.Maximum / 1000;
                     string info_string = "";
                     int frame_length = (int)Math.Round(position / AverageTimePerFrame);
 
@@ -80,7 +80,7 @@ namespace DalviDor
             {
                 if (e.X <= video_progressbar.Width && e.X >= 0)
                 {
-                    double position = ((((double)e.X)) / video_progressbar.Width) * (double)video_progressbar.Maximum / 1000;
+                    double position = ((double)e.X / video_progressbar.Width) * video_progressbar.Maximum / 1000;
                     UpdateVideoPosition(position);
                 }
             }
@@ -217,10 +217,10 @@ namespace DalviDor
             // Samples a 201-pixel blend from light blue through lime green to red into
             // color_gradient, so indexes 0 to 200 run from light blue, through green at 100, to
             // red.
-            Bitmap buffer = new Bitmap(201, 1);
+            Bitmap buffer = new Bitmap(color_gradient.Length, 1);
             Graphics tmp_graphics = Graphics.FromImage(buffer);
 
-            LinearGradientBrush b = new LinearGradientBrush(new Point(0, 50), new Point(201, 50), Color.Green, Color.Red);
+            LinearGradientBrush b = new LinearGradientBrush(new Point(0, 50), new Point(color_gradient.Length, 50), Color.Green, Color.Red);
 
 
             ColorBlend cb = new ColorBlend();
@@ -228,9 +228,9 @@ namespace DalviDor
             cb.Positions = new float[3] { 0, 0.5f, 1 };
             b.InterpolationColors = cb;
 
-            tmp_graphics.FillRectangle(b, 0, 0, 201, 100);
+            tmp_graphics.FillRectangle(b, 0, 0, color_gradient.Length, 100);
 
-            for (int i = 0; i < 201; i++)
+            for (int i = 0; i < color_gradient.Length; i++)
                 color_gradient[i] = buffer.GetPixel(i, 0);
             return;
         }
@@ -346,7 +346,7 @@ namespace DalviDor
                 // Seeks to the middle frame of the new subtitle before repeating it, so that the
                 // subtitle is found at that index. For frames 100 to 151 the middle frame is 100 +
                 // 51/2 = 125, using integer division.
-                UpdateSubtitle(((double)(metrics.X + (metrics.Y - metrics.X) / 2)) * AverageTimePerFrame, true);
+                UpdateSubtitle((metrics.X + (metrics.Y - metrics.X) / 2) * AverageTimePerFrame, true);
                 ChangeRepeatingMode(metrics.X + (metrics.Y - metrics.X) / 2);
             }
 
@@ -558,14 +558,14 @@ namespace DalviDor
                     // mouse, counted from the position saved at MouseDown. Dragging 10 px right at
                     // resolution 2 and 25 fps moves back 10 × 2 × 0.04 = 0.8 s.
                     double new_position =
-                                ((float)(subtitle_bar_mousedown_position.X - e.X)) * subtitle_bar_resolution * AverageTimePerFrame + subtitle_bar_mousedown_video_position;
+                                (subtitle_bar_mousedown_position.X - e.X) * subtitle_bar_resolution * AverageTimePerFrame + subtitle_bar_mousedown_video_position;
                     int frame_length = (int)(Math.Round(new_position / AverageTimePerFrame));
 
                     try
                     {
                         // subtitle info
                         string info_string = "";
-                        if (subtitle_frames[(int)(frame_length)] != 0)
+                        if (subtitle_frames[frame_length] != 0)
                         {
                             info_string = "\n---\n" + subtitle_dictionary[subtitle_frames[frame_length]];
                         }
@@ -623,8 +623,8 @@ namespace DalviDor
                         // example, at frame 1000, resolution 2 and a 400 px bar, pixel 0 is frame
                         // 600 and pixel 300 is frame 1200.
                         int bar_position = (int)((float)((video.CurrentPosition / AverageTimePerFrame) -
-                                                                (subtitle_bar_resolution * ((float)((float)subtitle_bar_length / 2f)))) +
-                                                                ((float)(e.X) * subtitle_bar_resolution));
+                                                                (subtitle_bar_resolution * (subtitle_bar_length / 2f))) +
+                                                                (e.X * subtitle_bar_resolution));
 
                         // Over subtitle
                         if (subtitle_bar_subtitles[e.X] > 200000000)
@@ -671,8 +671,8 @@ namespace DalviDor
             if (e.Y >= subtitle_bar_line_vpos - 10 && e.Y <= subtitle_bar_line_vpos + 10 && e.Button == MouseButtons.Left)
             {
                 int bar_position = (int)((float)((video.CurrentPosition / AverageTimePerFrame) -
-                                                                            (subtitle_bar_resolution * ((float)((float)subtitle_bar_length / 2f)))) +
-                                                                            ((float)(e.X) * subtitle_bar_resolution));
+                                                                            (subtitle_bar_resolution * (subtitle_bar_length / 2f))) +
+                                                                            (e.X * subtitle_bar_resolution));
 
                 // On the first drag step over a body, the grab offset from the subtitle's first
                 // frame is stored so that the subtitle keeps its place under the cursor. A zero
@@ -683,12 +683,12 @@ namespace DalviDor
                     // Passing bar_position + 1 as the search hint keeps the lookup inside the
                     // subtitle even when the cursor sits on its first frame.
                     Point center = Get_Subtitle_Metrics_From_Dictionary(moving_subtitle, bar_position + 1);
-                    moving_subtitle_click_on_center_offset = (int)(bar_position - center.X);
+                    moving_subtitle_click_on_center_offset = bar_position - center.X;
                     if (moving_subtitle_click_on_center_offset <= 0)
                         return;
                 }
 
-                MoveSubtitle(top_click_position, moving_subtitle, (int)(bar_position - moving_subtitle_click_on_center_offset));
+                MoveSubtitle(top_click_position, moving_subtitle, bar_position - moving_subtitle_click_on_center_offset);
                 if (top_click_position == top_click_position_struct.LEFT)
                     mouse_cursor = Cursors.PanWest;
                 if (top_click_position == top_click_position_struct.RIGHT)

@@ -126,8 +126,7 @@ namespace DalviDor
         }
 
         private void textBox1_TextChanged(object sender, EventArgs e) {
-            String s;
-            s = ((TextBox)sender).Text;
+            String s = ((TextBox)sender).Text;
             double d = 0;
             try {
                 d = Convert.ToDouble(s);
@@ -312,7 +311,7 @@ namespace DalviDor
                         if (program_options.show_subtitle_colors) {
                             // A new 2 pixel pen is made from the subtitle's own colour only when
                             // colour display is enabled.
-                            use_pen = new Pen(subtitle_dictionary_color[(int)run_id], 2);
+                            use_pen = new Pen(subtitle_dictionary_color[run_id], 2);
                         } else {
                             use_pen = program_options.subtitle_bar_color;
                         }
@@ -330,7 +329,7 @@ namespace DalviDor
                         offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_color, start - 1, subtitle_bar_line_vpos - 5, start - 1, subtitle_bar_line_vpos + 5);
 
                         // erstellen der seit- bzw zeit- abschluss linen des subtitles
-                        int half_span = (int)Math.Truncate((double)((start - length) / 2));
+                        int half_span = (int)Math.Truncate((start - length) / 2);
                         if (half_span > 10) {
                             // Ids offset by 200000000 tag the grab zone just before the end of a
                             // span and ids offset by 100000000 tag the zone just after its start,
@@ -354,7 +353,7 @@ namespace DalviDor
                         //Farbe des subtitle
 
                         if (program_options.show_subtitle_colors) {
-                            use_pen = new Pen(subtitle_dictionary_color[(int)run_id], 2);
+                            use_pen = new Pen(subtitle_dictionary_color[run_id], 2);
                         } else {
                             use_pen = program_options.subtitle_bar_color;
                         }
@@ -375,7 +374,7 @@ namespace DalviDor
                         offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_both, start - 1, subtitle_bar_line_vpos - 5, start - 1, subtitle_bar_line_vpos + 5);
                         offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_both, start + 1, subtitle_bar_line_vpos - 5, start + 1, subtitle_bar_line_vpos + 5);
 
-                        int half_span = (int)Math.Truncate((double)((start - length) / 2));
+                        int half_span = (int)Math.Truncate((start - length) / 2);
                         if (half_span > 10) {
                             Fill_subtitle_bar_subtitles(start - 9, start, 200000000 + run_id);
                             Fill_subtitle_bar_subtitles(length, length + 9, 100000000 + run_id);
@@ -589,13 +588,9 @@ namespace DalviDor
                 where = subtitle_frames_count - 1;
             }
 
-            // helpvar
-            Point p;
-            //empty declaration of point
-            p = new Point();
             // bestimmen der Subtitle Struktur
-            p = Get_Subtitle_Metrics_From_Dictionary(subtitle, where + 2);
-            if (direction == 0) { //left
+            Point p = Get_Subtitle_Metrics_From_Dictionary(subtitle, where + 2);
+            if (direction == top_click_position_struct.LEFT) {
 
                 // Dragging the start past the end is ignored.
                 if (where > p.Y) { return; }

@@ -8,7 +8,6 @@ namespace DalviDor
 
 	public enum GetSubtitleLanguage_LNG {original, translation}
 
-	// LEFT has to stay first: MoveSubtitle tests direction == 0 for the left edge.
 	public enum top_click_position_struct {LEFT, RIGHT, CENTER, NONE}
 
 	public class Program_Options
