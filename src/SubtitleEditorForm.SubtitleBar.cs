@@ -103,7 +103,7 @@ namespace DalviDor
         }
 
         /// <summary>
-        /// Blinkt die Hintergrundfarbe auf Weiß, nach fünf Wechseln wird der Timer angehalten und die Standardfarbe gesetzt
+        /// Blinks the background white; after five changes the timer stops and the normal colour is set
         /// </summary>
         private void save_blinkr_Tick(object sender, EventArgs e) {
             // Five colour changes are shown, after which the timer stops and the normal colour is
@@ -141,7 +141,7 @@ namespace DalviDor
             if (autosave_interval == 0) {
                 // A zero interval disables the timer; the interval is still set to a positive
                 // value because the timer rejects zero.
-                autosave_timer.Interval = 100; //mindest mögliches Interval beim Timer
+                autosave_timer.Interval = 100; //lowest interval the timer takes
                 autosave_timer.Enabled = false;
             } else {
                 autosave_timer.Interval = autosave_interval;
@@ -171,11 +171,11 @@ namespace DalviDor
         #region Creating Subtitle Bar
 
         /// <summary>
-        /// Zeichnet die Untertitelleiste um den angegebenen Frame.
+        /// Draws the subtitle bar around the given frame.
         /// </summary>
-        /// <param name="frame">Frame, der in der Mitte der Leiste angezeigt wird.</param>
+        /// <param name="frame">Frame shown in the middle of the bar.</param>
         public void DrawSubtitleBar(int frame) {
-            //neues Byteboard erstellen
+            //new board of pixel tags
             subtitle_bar_subtitles = new int[subtitle_bar_length];
 
             // The scanned frame range reaches 200 bar pixels' worth of frames past each edge, so a
@@ -184,10 +184,10 @@ namespace DalviDor
             min_subtitle_bar = (int)(frame - (subtitle_bar_resolution * ((subtitle_bar_length / 2d) + 200)));
             max_subtitle_bar = (int)(frame + (subtitle_bar_resolution * ((subtitle_bar_length / 2d) + 200)));
 
-            //offset der benötigt wird
+            //frame at the left edge of the bar
             offset_subtitle_bar = (float)(frame - (subtitle_bar_resolution * (subtitle_bar_length / 2f)));
 
-            //min = frame wo der subtitle_bar anfängt zu zeichnen
+            //min = frame where the subtitle bar starts drawing
             if (min_subtitle_bar < 0) {
                 min_subtitle_bar = 0;
             }
@@ -213,7 +213,7 @@ namespace DalviDor
 
             offScreenDC_subtitle_bar.Clear(program_options.subtitle_bar_background);
 
-            //Mittellinie zeichnen. Mit -10 wird offset angegeben
+            //centre line; -10 starts it above the bar
             offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_centerline, subtitle_bar_length / 2f, -10f, subtitle_bar_length / 2f, 40f);
 
             offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_idlecolor, 0, subtitle_bar_line_vpos, subtitle_bar_length, subtitle_bar_line_vpos);
@@ -231,14 +231,14 @@ namespace DalviDor
                         // same tick time, only the one that rounds down draws it, so the label is
                         // not painted twice.
                         if (rest == AverageTimePerFrame / 2 && (Math.Round(i * AverageTimePerFrame) - (i * AverageTimePerFrame)) > 0) {
-                            // zwei Mittellinien die sich decken, hiermit wird die letzte wieder überschrieben!
+                            // two tick lines that coincide; drawing here would paint over the last one again!
                         } else {
-                            //Position der vertikal Linie
+                            //position of the vertical line
                             start = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution);
-                            //frames Breite
+                            //width of one major interval
                             length = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution - ((i - (subtitle_bar_timeline_high / AverageTimePerFrame) - offset_subtitle_bar) / subtitle_bar_resolution));
 
-                            //Faktor der ausgerechnet wird
+                            //spacing of the minor ticks
                             if (subtitle_bar_timeline_low != 0) {
                                 length = length / subtitle_bar_timeline_low;
                             }
@@ -277,7 +277,7 @@ namespace DalviDor
                 if (i == max_subtitle_bar) {
                     last_id = 0;
                 }
-				//Anlegen des neuen Subtitles
+				//marks of the new subtitle
                 if (i == subtitle_new_start && subtitle_new_start != -1) {
                     int lowheight = subtitle_bar_line_vbottom - 5;
                     start = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution);
@@ -298,15 +298,15 @@ namespace DalviDor
                     });
                 }
 
-                //last_id = id ID ungleich.
+                //the id changes here
                 if (last_id != run_id) {
 
-                    //end = letztes Subtitle
+                    //run_start = first frame of the tracked subtitle
 
-                    if (follow && last_id == 0) { //wenn flag für subtiteleintrag und 0 dann teil start, textslide, end
+                    if (follow && last_id == 0) { //a tracked subtitle ends in a free frame: its span and edges
                         start = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution);
                         length = (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2;
-                        //Farbe des subtitle
+                        //colour of the subtitle
 
                         if (program_options.show_subtitle_colors) {
                             // A new 2 pixel pen is made from the subtitle's own colour only when
@@ -328,7 +328,7 @@ namespace DalviDor
                         if (program_options.show_subtitle_colors) use_pen.Dispose();
                         offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_color, start - 1, subtitle_bar_line_vpos - 5, start - 1, subtitle_bar_line_vpos + 5);
 
-                        // erstellen der seit- bzw zeit- abschluss linen des subtitles
+                        // grab zones at the subtitle's two edges
                         int half_span = (int)Math.Truncate((start - length) / 2);
                         if (half_span > 10) {
                             // Ids offset by 200000000 tag the grab zone just before the end of a
@@ -350,7 +350,7 @@ namespace DalviDor
                         start = (float)((i - offset_subtitle_bar) / subtitle_bar_resolution);
                         length = (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2;
 
-                        //Farbe des subtitle
+                        //colour of the subtitle
 
                         if (program_options.show_subtitle_colors) {
                             use_pen = new Pen(subtitle_dictionary_color[run_id], 2);
@@ -360,7 +360,7 @@ namespace DalviDor
 
                         if (done) {
 
-                            //End des letzten subs bis start des neuen
+                            //end of the last subtitle up to the start of the new one
                             offScreenDC_subtitle_bar.DrawLine(use_pen, (float)((run_start - offset_subtitle_bar) / subtitle_bar_resolution) + 2, subtitle_bar_line_vpos, start, subtitle_bar_line_vpos);
                             Fill_subtitle_bar_subtitles(length, start, run_id);
                         } else {
@@ -417,7 +417,7 @@ namespace DalviDor
             toolStripStatusLabel_scale.Text = "Scale: " + subtitle_bar_resolution;
             int tick_spacing = 100;
 
-            // Sobald es auf Modulo ist wird Spaltenweise gesprungen
+            // Seconds covered by tick_spacing pixels; the first step at least that long is used
             int div = (int)(Math.Ceiling(subtitle_bar_resolution * tick_spacing * AverageTimePerFrame));
             int high = 0;
             int low = 0;
@@ -561,7 +561,7 @@ namespace DalviDor
 
 
         /// <summary>
-        /// Subtitle Moving steuerung
+        /// Moves a subtitle or one of its edges
         /// </summary>
         /// <param name="direction">direction is set to none in any other case save!</param>
         /// <param name="subtitle">id of Subtitle</param>
@@ -588,14 +588,14 @@ namespace DalviDor
                 where = subtitle_frames_count - 1;
             }
 
-            // bestimmen der Subtitle Struktur
+            // first and last frame of the subtitle
             Point p = Get_Subtitle_Metrics_From_Dictionary(subtitle, where + 2);
             if (direction == top_click_position_struct.LEFT) {
 
                 // Dragging the start past the end is ignored.
                 if (where > p.Y) { return; }
 
-                //schleife erstellen, wegen leeren flächen, die schon besetzt sind wird abgebrochen
+                //claim the frames, stopping at one another subtitle holds
                 for (int i = p.X; i >= where; i--) {
 
                     if (subtitle_frames[i] != 0 && subtitle_frames[i] != subtitle) {
@@ -608,7 +608,7 @@ namespace DalviDor
                         subtitle_frames[i] = subtitle;
                     }
                 }
-                //nullen ozw shiften falls verkleinerung der länge
+                //free the frames left behind when the subtitle gets shorter
                 for (int i = p.X; i < where; i++) {
                     subtitle_frames[i] = 0;
                 }
@@ -624,7 +624,7 @@ namespace DalviDor
                     where = p.Y + shifted;
                 }
 
-                // schleife erstellen um über leerräume drüber zu brettern
+                // claim the free frames up to the new end
                 for (int i = p.Y; i <= where; i++) {
                     if (subtitle_frames[i] != 0 && subtitle_frames[i] != subtitle) { //check if its free, or yourself or other subtitle with already set id
                         UpdateSubtitleColor(subtitle, (i - p.X) * AverageTimePerFrame);
@@ -635,7 +635,7 @@ namespace DalviDor
                     }
                 }
 
-                //nullen ozw shiften falls verkleinerung der länge
+                //free the frames left behind when the subtitle gets shorter
                 for (int i = p.Y; i > where; i--) {
                     subtitle_frames[i] = 0;
                 }
