@@ -522,7 +522,7 @@ namespace DalviDor
 			return _return;
 		}
 
-		private string EncodeSecondsToTime2(double time)
+		private string EncodeSecondsToClockTime(double time)
 		{
 			int _sec, _hours, _min;
             string _return = "";

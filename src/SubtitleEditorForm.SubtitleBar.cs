@@ -245,7 +245,7 @@ namespace DalviDor
 
                             offScreenDC_subtitle_bar.DrawLine(program_options.subtitle_bar_timeline_high_color, start, subtitle_bar_line_vbottom - 4, start, subtitle_bar_line_vbottom);
 
-                            String s = EncodeSecondsToTime2(Math.Round(i * AverageTimePerFrame));
+                            String s = EncodeSecondsToClockTime(Math.Round(i * AverageTimePerFrame));
                             SizeF textsize = offScreenDC_subtitle_bar.MeasureString(s, program_options.subtitle_bar_timeline_font);
 
 
